@@ -1,0 +1,73 @@
+using Microsoft.SmallBasic.Library;
+
+internal sealed class _SmallBasicProgram
+{
+  static Primitive xod;
+  static Primitive xodpal;
+  static Primitive xodpo;
+  static Primitive btn;
+  static Primitive wylo;
+  static Primitive index;
+  static Primitive xodp;
+
+  //
+  // The Main method. This is the entrypoint for the executable.
+  //
+  internal static void _Main()
+  {
+    Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
+    GraphicsWindow.Width = 640;
+    GraphicsWindow.Height = 480;
+    GraphicsWindow.BackgroundColor = "#0000FF ";
+    GraphicsWindow.Title = "R&Rentavio Odgadnij Cyfre";
+    GraphicsWindow.DrawBoundText(150, 20, 300, "Inna wersja Zgaduli");
+    GraphicsWindow.DrawBoundText(100, 230, 300, "Wpisz cyfre od 1 do 100");
+    GraphicsWindow.DrawBoundText(100, 280, 300, " Odpowiedz ");
+    GraphicsWindow.DrawBoundText(100, 330, 300, "Liczba Losowan ");
+    xod = Controls.AddTextBox(100, 350);
+    xodpal = Controls.AddTextBox(100, 250);
+    xodpo = Controls.AddTextBox(100, 300);
+    btn = Controls.AddButton("Porownaj", 300, 240);
+    Controls.SetSize(btn, 100, 30);
+    // The secret is drawn once per run, from 1 to 100 inclusive, so every guess in a game is
+    // checked against the same number.
+    wylo = Math.GetRandomNumber(100);
+    // The handler is attached only after the secret is set, so no click can be compared against an
+    // unset value.
+    Controls.ButtonClicked += dodaj;
+    TextWindow.PauseIfVisible();
+    Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
+    return;
+  }
+
+  internal static void dodaj()
+  {
+    // The count rises before the button check, so any button click counts as an attempt.
+    index = index + 1;
+    if (Controls.LastClickedButton == btn)
+    {
+      xodp = Controls.GetTextBoxText(xodpal);
+      // Guess below the secret shows "too low", above shows "too high", and anything else counts
+      // as a hit.
+      if (wylo > xodp)
+      {
+        Controls.SetTextBoxText(xodpo, " Za Malo ");
+      }
+      else
+      {
+        if (wylo < xodp)
+        {
+          Controls.SetTextBoxText(xodpo, " Za Duzo ");
+        }
+        else
+        {
+          Controls.SetTextBoxText(xodpo, " Trafiles,Bingo ");
+        }
+      }
+      Controls.SetTextBoxText(xod, index);
+    }
+    // The tune plays on every click, whatever the result.
+    Sound.PlayMusic("O5 C8 C8 G8 G8 A8 G4 F8 F8 E8 E8 D8 D8 C4");
+    return;
+  }
+}
