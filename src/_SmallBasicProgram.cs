@@ -37,7 +37,6 @@ internal sealed class _SmallBasicProgram
     Controls.ButtonClicked += dodaj;
     TextWindow.PauseIfVisible();
     Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
-    return;
   }
 
   internal static void dodaj()
@@ -68,6 +67,5 @@ internal sealed class _SmallBasicProgram
     }
     // The tune plays on every click, whatever the result.
     Sound.PlayMusic("O5 C8 C8 G8 G8 A8 G4 F8 F8 E8 E8 D8 D8 C4");
-    return;
   }
 }
