@@ -2,9 +2,9 @@ using Microsoft.SmallBasic.Library;
 
 internal sealed class _SmallBasicProgram
 {
-  static Primitive xod;
-  static Primitive xodpal;
-  static Primitive xodpo;
+  static Primitive countBox;
+  static Primitive guessBox;
+  static Primitive answerBox;
   static Primitive btn;
   static Primitive wylo;
   static Primitive index;
@@ -24,9 +24,9 @@ internal sealed class _SmallBasicProgram
     GraphicsWindow.DrawBoundText(100, 230, 300, "Wpisz cyfre od 1 do 100");
     GraphicsWindow.DrawBoundText(100, 280, 300, " Odpowiedz ");
     GraphicsWindow.DrawBoundText(100, 330, 300, "Liczba Losowan ");
-    xod = Controls.AddTextBox(100, 350);
-    xodpal = Controls.AddTextBox(100, 250);
-    xodpo = Controls.AddTextBox(100, 300);
+    countBox = Controls.AddTextBox(100, 350);
+    guessBox = Controls.AddTextBox(100, 250);
+    answerBox = Controls.AddTextBox(100, 300);
     btn = Controls.AddButton("Porownaj", 300, 240);
     Controls.SetSize(btn, 100, 30);
     // The secret is drawn once per run, from 1 to 100 inclusive, so every guess in a game is
@@ -45,25 +45,25 @@ internal sealed class _SmallBasicProgram
     index = index + 1;
     if (Controls.LastClickedButton == btn)
     {
-      xodp = Controls.GetTextBoxText(xodpal);
+      xodp = Controls.GetTextBoxText(guessBox);
       // Guess below the secret shows "too low", above shows "too high", and anything else counts
       // as a hit.
       if (wylo > xodp)
       {
-        Controls.SetTextBoxText(xodpo, " Za Malo ");
+        Controls.SetTextBoxText(answerBox, " Za Malo ");
       }
       else
       {
         if (wylo < xodp)
         {
-          Controls.SetTextBoxText(xodpo, " Za Duzo ");
+          Controls.SetTextBoxText(answerBox, " Za Duzo ");
         }
         else
         {
-          Controls.SetTextBoxText(xodpo, " Trafiles,Bingo ");
+          Controls.SetTextBoxText(answerBox, " Trafiles,Bingo ");
         }
       }
-      Controls.SetTextBoxText(xod, index);
+      Controls.SetTextBoxText(countBox, index);
     }
     // The tune plays on every click, whatever the result.
     Sound.PlayMusic("O5 C8 C8 G8 G8 A8 G4 F8 F8 E8 E8 D8 D8 C4");
