@@ -6,9 +6,9 @@ internal sealed class _SmallBasicProgram
   static Primitive guessBox;
   static Primitive answerBox;
   static Primitive btn;
-  static Primitive wylo;
-  static Primitive index;
-  static Primitive xodp;
+  static Primitive secret;
+  static Primitive attempts;
+  static Primitive guess;
 
   //
   // The Main method. This is the entrypoint for the executable.
@@ -31,7 +31,7 @@ internal sealed class _SmallBasicProgram
     Controls.SetSize(btn, 100, 30);
     // The secret is drawn once per run, from 1 to 100 inclusive, so every guess in a game is
     // checked against the same number.
-    wylo = Math.GetRandomNumber(100);
+    secret = Math.GetRandomNumber(100);
     // The handler is attached only after the secret is set, so no click can be compared against an
     // unset value.
     Controls.ButtonClicked += dodaj;
@@ -42,19 +42,19 @@ internal sealed class _SmallBasicProgram
   internal static void dodaj()
   {
     // The count rises before the button check, so any button click counts as an attempt.
-    index = index + 1;
+    attempts = attempts + 1;
     if (Controls.LastClickedButton == btn)
     {
-      xodp = Controls.GetTextBoxText(guessBox);
+      guess = Controls.GetTextBoxText(guessBox);
       // Guess below the secret shows "too low", above shows "too high", and anything else counts
       // as a hit.
-      if (wylo > xodp)
+      if (secret > guess)
       {
         Controls.SetTextBoxText(answerBox, " Za Malo ");
       }
       else
       {
-        if (wylo < xodp)
+        if (secret < guess)
         {
           Controls.SetTextBoxText(answerBox, " Za Duzo ");
         }
@@ -63,7 +63,7 @@ internal sealed class _SmallBasicProgram
           Controls.SetTextBoxText(answerBox, " Trafiles,Bingo ");
         }
       }
-      Controls.SetTextBoxText(countBox, index);
+      Controls.SetTextBoxText(countBox, attempts);
     }
     // The tune plays on every click, whatever the result.
     Sound.PlayMusic("O5 C8 C8 G8 G8 A8 G4 F8 F8 E8 E8 D8 D8 C4");
