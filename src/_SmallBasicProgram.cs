@@ -34,12 +34,12 @@ internal sealed class _SmallBasicProgram
     secret = Math.GetRandomNumber(100);
     // The handler is attached only after the secret is set, so no click can be compared against an
     // unset value.
-    Controls.ButtonClicked += dodaj;
+    Controls.ButtonClicked += compare;
     TextWindow.PauseIfVisible();
     Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
   }
 
-  internal static void dodaj()
+  internal static void compare()
   {
     // The count rises before the button check, so any button click counts as an attempt.
     attempts = attempts + 1;
